@@ -20,9 +20,9 @@ namespace Validation
 		private DevExpress.XtraEditors.LabelControl labelControl2;
 		private DevExpress.XtraEditors.TextEdit mClearKey_TE;
 		private static string mReturn;
-		private static string companyName;
+		private static string companyName = "";
 		private static string storeName;
-		private static string wkstName;
+		private static string wkstName = "";
 		private System.ComponentModel.IContainer components = null;
 
 		public xClearKeyPrompt()

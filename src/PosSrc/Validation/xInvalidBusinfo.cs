@@ -30,7 +30,7 @@ namespace Validation
 			xInvalidBusinfo dialog = new xInvalidBusinfo();
 			dialog.ShowDialog();
 			dialog.Dispose();
-			return true;
+			return deleteBusinfo;
 		}
 		private void xInvalidBusinfo_Load(object sender, System.EventArgs e)
 		{

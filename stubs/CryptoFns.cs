@@ -19,7 +19,7 @@ namespace IdeaBlade.Util
 			return Convert.ToBase64String(Run(Encoding.Unicode.GetBytes(text), key, true));
 		}
 
-		// Throws on text that is not Base64, or that the key does not open.
+		// Throws on text that is not Base64 and, all but always, on text that the key does not open.
 		public static string SimpleDESDecrypt(string text, string key)
 		{
 			return new UnicodeEncoding(false, false, true).GetString(Run(Convert.FromBase64String(text), key, false));
